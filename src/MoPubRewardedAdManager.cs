@@ -55,7 +55,7 @@ namespace Com.Mopub.Mobileads {
 		/// reaches them after they are rebuilt.
 		/// </summary>
 		[Register ("API_VERSION")]
-		public const int ApiVersion = (int) 1;
+		public const int ApiVersion = 1;
 		[Register ("getAvailableRewards", "(Ljava/lang/String;)Ljava/util/Set;", "")]
 		public unsafe static global::System.Collections.Generic.ICollection<global::MoPub.Common.MoPubReward> GetAvailableRewards (string adUnitId)
 		{
@@ -166,7 +166,7 @@ namespace Com.Mopub.Mobileads {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (native_adUnitId);
 				// requestParameters is optional. Null is passed through as a null Java reference.
-				__args [1] = new JniArgumentValue ((requestParameters == null) ? IntPtr.Zero : ((global::Com.Mopub.Mobileads.MoPubRewardedAdManager.RequestParameters) requestParameters).Handle);
+				__args [1] = new JniArgumentValue ((requestParameters == null) ? IntPtr.Zero : requestParameters.Handle);
 				__args [2] = new JniArgumentValue (native_mediationSettings);
 				_members.StaticMethods.InvokeVoidMethod ("loadAd.(Ljava/lang/String;Lcom/mopub/mobileads/MoPubRewardedAdManager$RequestParameters;[Lcom/mopub/common/MediationSettings;)V", __args);
 			} finally {
@@ -323,7 +323,7 @@ namespace Com.Mopub.Mobileads {
 				// The listener is cast to Java.Lang.Object, so it must derive from it. An
 				// implementation of the interface that does not derive from it throws
 				// InvalidCastException here. Passing null sends a null reference.
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object) listener) == null ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
+				__args [0] = new JniArgumentValue (listener == null ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 				_members.StaticMethods.InvokeVoidMethod ("setRewardedAdListener.(Lcom/mopub/mobileads/MoPubRewardedAdListener;)V", __args);
 			} finally {
 				GC.KeepAlive (listener);
@@ -561,7 +561,7 @@ namespace Com.Mopub.Mobileads {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_keywords);
-					var __result = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __result = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					// The handle is set before FinishCreateInstance so the Java constructor runs
 					// on the object this peer owns. TransferLocalRef hands the local reference
 					// over to the peer.
@@ -586,7 +586,7 @@ namespace Com.Mopub.Mobileads {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 					__args [0] = new JniArgumentValue (native_keywords);
 					__args [1] = new JniArgumentValue (native_userDataKeywords);
-					var __result = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __result = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {
@@ -610,7 +610,7 @@ namespace Com.Mopub.Mobileads {
 					__args [0] = new JniArgumentValue (native_keywords);
 					__args [1] = new JniArgumentValue (native_userDataKeywords);
 					__args [2] = new JniArgumentValue ((location == null) ? IntPtr.Zero : ((global::Java.Lang.Object) location).Handle);
-					var __result = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __result = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {
@@ -637,7 +637,7 @@ namespace Com.Mopub.Mobileads {
 					__args [1] = new JniArgumentValue (native_userDataKeywords);
 					__args [2] = new JniArgumentValue ((location == null) ? IntPtr.Zero : ((global::Java.Lang.Object) location).Handle);
 					__args [3] = new JniArgumentValue (native_customerId);
-					var __result = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __result = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {

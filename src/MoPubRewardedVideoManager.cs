@@ -76,7 +76,7 @@ namespace Com.Mopub.Mobileads {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_keywords);
-					var __result = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __result = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {

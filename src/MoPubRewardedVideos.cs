@@ -151,7 +151,7 @@ namespace Com.Mopub.Mobileads {
 				__args [0] = new JniArgumentValue (native_adUnitId);
 				// A null requestParameters is sent to Java as a null reference; otherwise the
 				// existing Java peer is passed.
-				__args [1] = new JniArgumentValue (((object) requestParameters) == null ? IntPtr.Zero : requestParameters.Handle);
+				__args [1] = new JniArgumentValue (requestParameters == null ? IntPtr.Zero : requestParameters.Handle);
 				__args [2] = new JniArgumentValue (native_mediationSettings);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);
 			} finally {
@@ -178,7 +178,7 @@ namespace Com.Mopub.Mobileads {
 				__args [0] = new JniArgumentValue (native_adUnitId);
 				// The cast to Java.Lang.Object gets the peer handle; a null selectedReward is
 				// passed on as a Java null.
-				__args [1] = new JniArgumentValue (((object) selectedReward) == null ? IntPtr.Zero : ((global::Java.Lang.Object) selectedReward).Handle);
+				__args [1] = new JniArgumentValue (selectedReward == null ? IntPtr.Zero : ((global::Java.Lang.Object) selectedReward).Handle);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_adUnitId);
@@ -197,7 +197,7 @@ namespace Com.Mopub.Mobileads {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// Passing null clears the Java-side listener; the event remove accessors rely on
 				// this when the last handler goes.
-				__args [0] = new JniArgumentValue (((object) listener) == null ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
+				__args [0] = new JniArgumentValue (listener == null ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);
 			} finally {
 				GC.KeepAlive (listener);
