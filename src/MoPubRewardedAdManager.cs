@@ -120,10 +120,9 @@ namespace Com.Mopub.Mobileads {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_adUnitId);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod ("hasAd.(Ljava/lang/String;)Z", __args);
 				// A boolean result holds no JNI reference, so nothing beyond the argument string
 				// needs freeing.
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod ("hasAd.(Ljava/lang/String;)Z", __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_adUnitId);
 			}

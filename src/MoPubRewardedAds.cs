@@ -97,8 +97,7 @@ namespace Com.Mopub.Mobileads
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_adUnitId);
 				// The Java boolean is returned unchanged.
-				bool __ret = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __ret;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_adUnitId);
 			}

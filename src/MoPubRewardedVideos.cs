@@ -103,8 +103,7 @@ namespace Com.Mopub.Mobileads {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_adUnitId);
-				var __rm = _members.StaticMethods.InvokeBooleanMethod (__id, __args);
-				return __rm;
+				return _members.StaticMethods.InvokeBooleanMethod (__id, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_adUnitId);
 			}
@@ -215,24 +214,22 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoClickedEventArgs>? RewardedVideoClicked {
 			add {
-				global::System.EventHandler<RewardedVideoClickedEventArgs>? __v = value;
 				// The first handler added creates the implementor and registers it with
 				// SetRewardedVideoListener. Later handlers only attach to the existing one.
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoClickedHandler += __v);
+						__h => __h.OnRewardedVideoClickedHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoClickedEventArgs>? __v = value;
 				// When no handlers are left on the implementor, the Java listener is cleared by
 				// setting it to null.
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoClickedHandler -= __v);
+						__h => __h.OnRewardedVideoClickedHandler -= value);
 			}
 		}
 
@@ -241,20 +238,18 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoClosedEventArgs>? RewardedVideoClosed {
 			add {
-				global::System.EventHandler<RewardedVideoClosedEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoClosedHandler += __v);
+						__h => __h.OnRewardedVideoClosedHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoClosedEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoClosedHandler -= __v);
+						__h => __h.OnRewardedVideoClosedHandler -= value);
 			}
 		}
 
@@ -263,20 +258,18 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoCompletedEventArgs>? RewardedVideoCompleted {
 			add {
-				global::System.EventHandler<RewardedVideoCompletedEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoCompletedHandler += __v);
+						__h => __h.OnRewardedVideoCompletedHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoCompletedEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoCompletedHandler -= __v);
+						__h => __h.OnRewardedVideoCompletedHandler -= value);
 			}
 		}
 
@@ -285,20 +278,18 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoLoadFailureEventArgs>? RewardedVideoLoadFailure {
 			add {
-				global::System.EventHandler<RewardedVideoLoadFailureEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoLoadFailureHandler += __v);
+						__h => __h.OnRewardedVideoLoadFailureHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoLoadFailureEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoLoadFailureHandler -= __v);
+						__h => __h.OnRewardedVideoLoadFailureHandler -= value);
 			}
 		}
 
@@ -307,20 +298,18 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoLoadSuccessEventArgs>? RewardedVideoLoadSuccess {
 			add {
-				global::System.EventHandler<RewardedVideoLoadSuccessEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoLoadSuccessHandler += __v);
+						__h => __h.OnRewardedVideoLoadSuccessHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoLoadSuccessEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoLoadSuccessHandler -= __v);
+						__h => __h.OnRewardedVideoLoadSuccessHandler -= value);
 			}
 		}
 
@@ -329,20 +318,18 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoPlaybackErrorEventArgs>? RewardedVideoPlaybackError {
 			add {
-				global::System.EventHandler<RewardedVideoPlaybackErrorEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoPlaybackErrorHandler += __v);
+						__h => __h.OnRewardedVideoPlaybackErrorHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoPlaybackErrorEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoPlaybackErrorHandler -= __v);
+						__h => __h.OnRewardedVideoPlaybackErrorHandler -= value);
 			}
 		}
 
@@ -351,20 +338,18 @@ namespace Com.Mopub.Mobileads {
 		/// </summary>
 		public event EventHandler<RewardedVideoStartedEventArgs>? RewardedVideoStarted {
 			add {
-				global::System.EventHandler<RewardedVideoStartedEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						__CreateIMoPubRewardedVideoListenerImplementor,
 						SetRewardedVideoListener,
-						__h => __h.OnRewardedVideoStartedHandler += __v);
+						__h => __h.OnRewardedVideoStartedHandler += value);
 			}
 			remove {
-				global::System.EventHandler<RewardedVideoStartedEventArgs>? __v = value;
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Mopub.Mobileads.IMoPubRewardedVideoListener, global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor>(
 						ref weak_implementor_SetRewardedVideoListener,
 						global::Com.Mopub.Mobileads.IMoPubRewardedVideoListenerImplementor.__IsEmpty,
 						v => SetRewardedVideoListener (null),
-						__h => __h.OnRewardedVideoStartedHandler -= __v);
+						__h => __h.OnRewardedVideoStartedHandler -= value);
 			}
 		}
 

@@ -52,8 +52,7 @@ namespace Com.Mopub.Mobileads.Factories
 			global::MoPub.MobileAds.AdData adData = global::Java.Lang.Object.GetObject<global::MoPub.MobileAds.AdData> (native_adData, JniHandleOwnership.DoNotTransfer);
 			// The returned local reference is handed back to Java, which takes ownership of it, so
 			// it is not deleted here.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.InternalCreate (context, className, adData));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.InternalCreate (context, className, adData));
 		}
 #pragma warning restore 0169
 
